@@ -1,0 +1,188 @@
+using System;
+using System.IO;
+using System.Text;
+
+namespace C1.Win.C1Ssrs
+{
+	/// <summary>
+	/// Abstrct class for reading binary stream.
+	/// </summary>
+	public abstract class ReaderBase : IDisposable
+	{
+		private IReaderLog _log;
+		private Stream _stream;
+		//
+		/// <summary>
+		/// Reader for stream.
+		/// </summary>
+        protected BinaryReader m_Br;
+		//
+		/// <summary>
+		/// Initializes a new instance of the <see cref="ReaderBase"/> class 
+		/// with the specified stream and log.
+		/// </summary>
+		/// <param name="stream">
+		///     Data stream.
+		/// </param>
+		/// <param name="log">
+		///     Log interface for diagnostic information. Could be NULL. 
+		/// </param>
+		public ReaderBase(Stream stream, IReaderLog log)
+		{
+			// Both ReadString and Eof compare Position with Length, which a stream that cannot
+			// seek does not support.
+			if (!stream.CanSeek) throw new ArgumentException();
+
+			_log = log;
+			_stream = stream;
+            //
+			m_Br = new BinaryReader(stream, Encoding.Unicode);
+			// Called from the constructor, so an override runs before any derived constructor
+			// body; it may use m_Br and Stream but not fields the derived constructor sets.
+			Init();
+		}
+
+		/// <summary>
+		/// Releases resources on finalization.
+		/// </summary>
+		~ReaderBase()
+		{
+			// Only the reader is disposed here; it also closes the stream it wraps.
+			Dispose();
+		}
+
+		/// <summary>
+		/// This is .NET version of BinaryReader.Read7BitEncodedInt.
+		/// Reads a string from the current stream. The string is prefixed with the length, 
+		/// encoded as an integer seven bits at a time.
+		/// </summary>
+		/// <returns>
+		/// The string being read.
+		/// </returns>
+        internal string ReadString()
+        {
+            // c builds the byte count from 7-bit groups, low group first; e is the bit shift for
+            // the next group.
+            int c = 0;
+            int e = 0;
+            byte i;
+            // Stops at end of stream, so a cut-off prefix yields the partial count rather than an
+            // exception.
+            while (Stream.Position < Stream.Length)
+            {
+                i = m_Br.ReadByte();
+                // Example: bytes 0x96 0x01 give 0x16 + (0x01 << 7) = 150 bytes, i.e. 75 UTF-16
+                // characters.
+                c += (i & 0x7f) << e;
+                if ((i & 0x80) == 0)
+                    break;
+                e += 7;
+            }
+            // The prefix counts bytes, not characters; ReadBytes returns fewer bytes if the stream
+            // ends early, so the string may be short.
+            byte[] p = m_Br.ReadBytes(c);
+            return Encoding.Unicode.GetString(p, 0, p.Length);
+        }
+
+        /// <summary>
+		/// Reads next byte from stream.
+		/// </summary>
+		internal byte ReadByte()
+		{
+			return m_Br.ReadByte();
+		}
+
+        /// <summary>
+        /// Reads next Int32 from stream.
+        /// </summary>
+        /// <returns></returns>
+        internal int ReadInt32()
+        {
+            return m_Br.ReadInt32();
+        }
+
+        /// <summary>
+		/// Reads next Int64.
+		/// </summary>
+		/// <returns></returns>
+		internal long ReadInt64()
+		{
+			return m_Br.ReadInt64();
+		}
+
+        /// <summary>
+		/// Reads next UInt16.
+		/// </summary>
+		/// <returns></returns>
+		internal ushort ReadUInt16()
+		{
+			return m_Br.ReadUInt16();
+		}
+
+        /// <summary>
+        /// Reads next Float.
+        /// </summary>
+        /// <returns></returns>
+        internal float ReadFloat()
+        {
+            return m_Br.ReadSingle();
+        }
+
+        /// <summary>
+        /// Reads bytes from stream.
+        /// </summary>
+        /// <param name="count"></param>
+        /// <returns></returns>
+        internal byte[] ReadBytes(int count)
+        {
+            byte[] bytes = new byte[count];
+            // The return value of Read is ignored; if fewer than count bytes remain, the tail of
+            // the array stays zero.
+            m_Br.Read(bytes, 0, count);
+            return bytes;
+        }
+
+        /// <summary>
+        /// Releases resources.
+        /// </summary>
+		public virtual void Dispose()
+		{
+			// close all streams inside ...
+			if (m_Br != null)
+			{
+				m_Br.Dispose();
+				// Clearing the field makes a second call, such as the one from the finalizer after
+				// an explicit Dispose, do nothing.
+				m_Br = null;
+			}
+		}
+
+        /// <summary>
+        /// Indicates end of stream.
+        /// </summary>
+        public bool Eof { get { return _stream.Position >= _stream.Length; } }
+
+        /// <summary>
+        /// Data stream.
+        /// </summary>
+		public Stream Stream { get { return _stream; } }
+
+        /// <summary>
+        /// Log interface for diagnostic information.
+        /// </summary>
+		public IReaderLog Log { get { return _log; } }
+
+        /// <summary>
+        /// Position in stream.
+        /// </summary>
+		public long Offset { get { return _stream.Position; } }
+
+		//===
+		#region Abstract members
+		//
+		// override this to initialize the reader after setting streams
+		protected abstract void Init();
+		//
+		#endregion
+	}
+}
