@@ -43,12 +43,12 @@ namespace C1.Win.C1Ssrs
 		}
 
 		/// <summary>
-		/// Releases resources on finalization.
+		/// Finalizer; it releases nothing.
 		/// </summary>
 		~ReaderBase()
 		{
-			// Only the reader is disposed here; it also closes the stream it wraps.
-			Dispose();
+			// The reader and the stream are managed and the stream may still be in the caller's
+			// use, so neither is disposed here; only Dispose closes them.
 		}
 
 		/// <summary>
@@ -151,8 +151,7 @@ namespace C1.Win.C1Ssrs
 			if (m_Br != null)
 			{
 				m_Br.Dispose();
-				// Clearing the field makes a second call, such as the one from the finalizer after
-				// an explicit Dispose, do nothing.
+				// Clearing the field makes a second call do nothing.
 				m_Br = null;
 			}
 		}

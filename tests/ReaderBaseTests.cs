@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Text;
 using Xunit;
 
@@ -80,6 +81,19 @@ namespace C1.Win.C1Ssrs.Tests
             reader.Dispose();
             Assert.False(ms.CanRead);
             reader.Dispose();
+
+            // A reader dropped without Dispose leaves the caller's stream open.
+            MemoryStream kept = new MemoryStream(new byte[] { 1 });
+            DropReader(kept);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal(1, kept.ReadByte());
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void DropReader(Stream stream)
+        {
+            new TestReader(stream);
         }
 
         [Fact]
