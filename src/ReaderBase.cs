@@ -61,27 +61,27 @@ namespace C1.Win.C1Ssrs
 		/// </returns>
         internal string ReadString()
         {
-            // c builds the byte count from 7-bit groups, low group first; e is the bit shift for
-            // the next group.
-            int c = 0;
-            int e = 0;
-            byte i;
+            // count builds the byte count from 7-bit groups, low group first; shift is the bit
+            // shift for the next group.
+            int count = 0;
+            int shift = 0;
+            byte current;
             // Stops at end of stream, so a cut-off prefix yields the partial count rather than an
             // exception.
             while (Stream.Position < Stream.Length)
             {
-                i = m_Br.ReadByte();
+                current = m_Br.ReadByte();
                 // Example: bytes 0x96 0x01 give 0x16 + (0x01 << 7) = 150 bytes, i.e. 75 UTF-16
                 // characters.
-                c += (i & 0x7f) << e;
-                if ((i & 0x80) == 0)
+                count += (current & 0x7f) << shift;
+                if ((current & 0x80) == 0)
                     break;
-                e += 7;
+                shift += 7;
             }
             // The prefix counts bytes, not characters; ReadBytes returns fewer bytes if the stream
             // ends early, so the string may be short.
-            byte[] p = m_Br.ReadBytes(c);
-            return Encoding.Unicode.GetString(p, 0, p.Length);
+            byte[] bytes = m_Br.ReadBytes(count);
+            return Encoding.Unicode.GetString(bytes, 0, bytes.Length);
         }
 
         /// <summary>
