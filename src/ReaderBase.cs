@@ -5,7 +5,7 @@ using System.Text;
 namespace C1.Win.C1Ssrs
 {
 	/// <summary>
-	/// Abstrct class for reading binary stream.
+	/// Abstract class for reading binary stream.
 	/// </summary>
 	public abstract class ReaderBase : IDisposable
 	{
