@@ -43,15 +43,6 @@ namespace C1.Win.C1Ssrs
 		}
 
 		/// <summary>
-		/// Finalizer; it releases nothing.
-		/// </summary>
-		~ReaderBase()
-		{
-			// The reader and the stream are managed and the stream may still be in the caller's
-			// use, so neither is disposed here; only Dispose closes them.
-		}
-
-		/// <summary>
 		/// This is .NET version of BinaryReader.Read7BitEncodedInt.
 		/// Reads a string from the current stream. The string is prefixed with the length, 
 		/// encoded as an integer seven bits at a time.
